@@ -331,8 +331,6 @@ public class GameManagerScript : MonoBehaviour {
 		    Instantiate(DieCam, PlayerDiePosition.transform.position, Quaternion.identity);
 		    Invoke("DieCamDestroy",2f);
 		    ReasonText.text=" ' You Died ' ";
-		    // Gameplay freezes at the moment of death. Later scaled waits depend on time scale.
-		    Time.timeScale=0;
 		    }
 		if(PlayerHealth.HP<=0 && PlayerPrefs.GetInt("sound")==1)
 		    {
@@ -467,7 +465,8 @@ public class GameManagerScript : MonoBehaviour {
 	}
 	/// <summary>
 	/// Order: a 2 s wait, then an ad (a rewarded video if one is ready, otherwise the level-fail
-	/// ad), then the panels, then the time freeze, then the controllers are disabled.
+	/// ad), then the panels, then 3 s later the controllers are disabled. Time keeps running so the
+	/// summary counters can finish.
 	/// </summary>
 	public IEnumerator LevelfailedTimeDelay()
 	{
@@ -488,8 +487,6 @@ public class GameManagerScript : MonoBehaviour {
 			// those values.
 			Summary();
 			
-			Time.timeScale = 0;
-
 			GamePlayCanvas.SetActive(false);
          yield return new WaitForSeconds(3);
 		 GameObject.Find("Player").GetComponent<FPSInputController>().enabled=false;
@@ -503,8 +500,8 @@ public class GameManagerScript : MonoBehaviour {
 		StartCoroutine(LevelCompleteTimeDelay());
 	}
 	/// <summary>
-	/// On completion the panels appear before the time freeze, so the summary counters get 3 s of
-	/// scaled time to run.
+	/// On completion the panels appear, and 3 s later the controllers are disabled. Time keeps
+	/// running so the summary counters can finish.
 	/// </summary>
 	public IEnumerator LevelCompleteTimeDelay()
 	{
@@ -520,7 +517,6 @@ public class GameManagerScript : MonoBehaviour {
 	Summary();
 	GamePlayCanvas.SetActive(false);
     yield return new WaitForSeconds(3);
-	Time.timeScale = 0;
 	GameObject.Find("Player").GetComponent<FPSInputController>().enabled=false;
 	GameObject.Find("Player").GetComponent<FPSController>().enabled=false;
 	}
@@ -809,6 +805,9 @@ public class GameManagerScript : MonoBehaviour {
 	
   if(PlayerPrefs.GetString("SceneName") == "SMode")
   {
+  // Scenes 1 to 3 take their enemies from this no-repeat permutation, so each level has killEnemy
+  // distinct enemies.
+  DecimalRandomGenerate(Arr_Enemies.Length);
   if(PlayerPrefs.GetInt("SceneNumber")==0)
   {
 	  Debug.Log("smode___________________________0000000000");
@@ -822,7 +821,7 @@ public class GameManagerScript : MonoBehaviour {
 		MinHeadShot = 0;
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
-		StngObjective = "Kill "+ killEnemy +" enemies in " + GameTime +" Min.";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min.";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		StrngTagLine="The City Needs You";
 		DecimalRandomGenerate(Arr_Enemies.Length);
@@ -1131,9 +1130,7 @@ public class GameManagerScript : MonoBehaviour {
 
 		for (int i = 0;i < killEnemy; i++)
 			 {
-			// Scenes 1 to 3 pick indices independently, so the same enemy can be picked twice and
-			// fewer than killEnemy distinct enemies may be active.
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1153,7 +1150,7 @@ public class GameManagerScript : MonoBehaviour {
 
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1172,7 +1169,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1191,7 +1188,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1211,7 +1208,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1231,7 +1228,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1251,7 +1248,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1271,7 +1268,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1290,7 +1287,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1310,7 +1307,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1330,7 +1327,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1350,7 +1347,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1370,7 +1367,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1390,7 +1387,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1409,7 +1406,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1437,7 +1434,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1456,7 +1453,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1471,12 +1468,12 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="More HeadShots, More Cash";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + seconds +" sec.";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1491,11 +1488,11 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="Time to prove your skills !";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + seconds +" sec.";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1514,7 +1511,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1534,7 +1531,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1554,7 +1551,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1574,7 +1571,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1593,7 +1590,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1614,7 +1611,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 
@@ -1635,7 +1632,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1655,7 +1652,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1675,7 +1672,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1694,7 +1691,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 		}
@@ -1714,7 +1711,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 		}
 
@@ -1736,12 +1733,12 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="Time to Begin!";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + seconds +" sec.";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min";
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		StngLevelCash = "Level Cash: $ " + levelCash;
 			for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1760,7 +1757,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1774,12 +1771,12 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="Great Work, Go on!";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + seconds +" sec.";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min "+ seconds+" sec.";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1793,12 +1790,12 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="Feel like a Real Sniper!";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + seconds +" sec.";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min "+ seconds+" sec.";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 							for (int i = 0;i < killEnemy; i++)
 							{
-							enemyIndex = Random.Range(0,Arr_Enemies.Length);
+							enemyIndex = randomNumbers[i];
 							Arr_Enemies[enemyIndex].SetActive(true);
 							}
        }
@@ -1811,12 +1808,12 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="Feel like a Real Shooter!";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min "+ seconds+" sec.";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1831,12 +1828,12 @@ public class GameManagerScript : MonoBehaviour {
 		minutes = Mathf.Floor(GameTime / 60);
 		seconds = Mathf.Floor(GameTime-(minutes*60));
 		StrngTagLine="Need your shooting skills !";
-		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min ";
+		StngObjective = "Kill "+ killEnemy +" enemies in " + minutes +" Min "+ seconds+" sec.";
 		StngLevelCash = "Level Cash: $ " + levelCash;
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1856,7 +1853,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1876,7 +1873,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1895,7 +1892,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1915,7 +1912,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1935,7 +1932,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1954,7 +1951,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1973,7 +1970,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -1992,7 +1989,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}
@@ -2012,7 +2009,7 @@ public class GameManagerScript : MonoBehaviour {
 		StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 		for (int i = 0;i < killEnemy; i++)
 			{
-			enemyIndex = Random.Range(0,Arr_Enemies.Length);
+			enemyIndex = randomNumbers[i];
 			Arr_Enemies[enemyIndex].SetActive(true);
 
 			}

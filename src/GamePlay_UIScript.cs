@@ -75,8 +75,7 @@ public class GamePlay_UIScript : MonoBehaviour {
         GameObject.Find("Player").GetComponent<FPSInputController>().enabled = false;
         GameObject.Find("Player").GetComponent<FPSController>().enabled = false;
         
-        // Freezing timeScale stops scaled-time waits too; Resume never sets it back to 1, so time
-        // stays frozen until something else restores it.
+        // Freezing timeScale stops scaled-time waits too, until Resume sets it back to 1.
         Time.timeScale = 0;
         if (PlayerPrefs.GetInt("music") == 1)
         {
@@ -97,12 +96,13 @@ public class GamePlay_UIScript : MonoBehaviour {
         GameObject.Find("GameManager").GetComponent<GameManagerScript>().timestop = false;
         GameObject.Find("Player").GetComponent<FPSInputController>().enabled = true;
         GameObject.Find("Player").GetComponent<FPSController>().enabled = true;
-
+        Time.timeScale = 1;
     }
 
     public void Restart()
     {
         BtnSoundControl ();
+        Time.timeScale = 1;
         StartCoroutine(loadingwait());
 
     }
@@ -220,8 +220,7 @@ public class GamePlay_UIScript : MonoBehaviour {
 
     IEnumerator loadingwait()
     {
-        // These waits use scaled time, so if Restart is pressed while paused the loading screen
-        // never appears and the level never reloads.
+        // These waits use scaled time, so Restart sets time running again first when it is paused.
         yield return new WaitForSeconds(0.5f);
         loadingImage.SetActive(true);
         yield return new WaitForSeconds(4f);

@@ -36,6 +36,7 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 	void Start () 
 	{
 		isscene = false;
+		Time.timeScale = 1;
 		AdsManager.instance.InitializeAds ();
 
 		playBtnPannel.SetActive (false);
@@ -45,8 +46,8 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("MainMenuLoading") == 1) 
 		{
 			AdsManager.instance.showAd (adLocation.MainMenu);
-			PlayerPrefs.SetInt ("MainMenuLoading", 1);
 		}
+		PlayerPrefs.SetInt ("MainMenuLoading", 1);
 		isExit = false;
 		GameManagerScript.UpgradeGunClick = false;
 		HPrevButton.SetActive (false);
@@ -330,7 +331,7 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 	}
 	public void OnApplicationQuit()
 	{
-		// The main menu ad in Start only runs while this flag is 1.
+		// The main menu ad in Start only runs while this flag is 1, so the first menu of a launch shows none.
 		PlayerPrefs.SetInt ("MainMenuLoading", 0);
 	}
 	public void BtnExitYesNo (string btnName)
