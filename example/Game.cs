@@ -22,6 +22,7 @@ public class Game
 		Scenes.Register ();
 		EngineHost.report = Print;
 		EngineHost.Boot (prefsFile);
+		EngineHost.Frame ();
 		Flush ();
 	}
 
@@ -162,7 +163,7 @@ public class Game
 		return shown.Count == 0 ? "" : ": " + string.Join (", ", shown);
 	}
 
-	static string Path (GameObject g)
+	public static string Path (GameObject g)
 	{
 		return g.transform.parent == null ? g.name : Path (g.transform.parent.gameObject) + "/" + g.name;
 	}

@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class AIScript : MonoBehaviour
 {
-	public float AttackRate = 2f;
-	public int AttackDamage = 5;
+	public float AttackRate = 3f;
+	public int AttackDamage = 4;
 	float attackTime;
 	bool hasAttacked;
 	GameManagerScript GameManager;
