@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		public virtual string name { get; set; }
 		internal bool destroyed;
 
 		// A missing or destroyed object is false in a condition and equals null, as in Unity.
@@ -156,6 +156,7 @@ namespace UnityEngine
 		internal GameObject go;
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go.transform; } }
+		public override string name { get { return go.name; } set { go.name = value; } }
 
 		public T GetComponent<T> () { return go.GetComponent<T> (); }
 
