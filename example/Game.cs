@@ -28,6 +28,15 @@ public class Game
 
 	public bool Quit { get { return EngineHost.quit; } }
 
+	// The app closes, as on the device, unless the game quit itself.
+	public void Close ()
+	{
+		if (!Quit)
+		{
+			EngineHost.Close ();
+		}
+	}
+
 	public void Run (string command)
 	{
 		string[] word = command.Trim ().Split (' ', 2);

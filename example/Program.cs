@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 /// <summary>
 /// Starts the game as the engine would: loads MainMenu, then reads one command a line from standard
@@ -15,10 +14,6 @@ static class Program
 		{
 			game.Run (line);
 		}
-		// The app closes with the input, as it would on the device.
-		if (!game.Quit)
-		{
-			EngineHost.Close ();
-		}
+		game.Close ();
 	}
 }

@@ -130,10 +130,7 @@ public class LevelTests
 	{
 		using var p = Play.Story (0, 4);
 		p.Begin ();
-		foreach (string enemy in p.Enemies ())
-		{
-			p.Shoot (enemy, "Body");
-		}
+		p.ShootAll ("Body");
 		p.Do ("wait 3.6");
 		Assert.True (p.Shown ("LevelFailedPanel"));
 		Assert.Equal (" ' Objective Incomplete ' ", p.Text ("ReasonText"));
@@ -204,10 +201,7 @@ public class LevelTests
 	{
 		using var p = Play.Story (0, 0);
 		p.Begin ();
-		foreach (string enemy in p.Enemies ())
-		{
-			p.Shoot (enemy, "Head");
-		}
+		p.ShootAll ("Head");
 		p.Do ("wait 5");
 		Assert.Contains ("scene MegaCitySceneWithNewBuildings", p.Do (Ui + "GB_E_NL NextLevel", "wait 4.6"));
 		p.Do ("wait 0.02");

@@ -43,10 +43,7 @@ public sealed class Play : IDisposable
 	// A new launch on the same prefs; a running game closes first, as the example's does.
 	public void Launch ()
 	{
-		if (game != null && !game.Quit)
-		{
-			EngineHost.Close ();
-		}
+		game?.Close ();
 		EngineHost.log = TextWriter.Null;
 		Said.Clear ();
 		game = new Game (prefs, Said.Add);
@@ -76,6 +73,14 @@ public sealed class Play : IDisposable
 	public void Shoot (string enemy, string part)
 	{
 		Do ("aim " + enemy + "/" + part, "call Player/Gun Shoot", "wait 0.12");
+	}
+
+	public void ShootAll (string part)
+	{
+		foreach (string enemy in Enemies ())
+		{
+			Shoot (enemy, part);
+		}
 	}
 
 	// Paths of the enemies now active.

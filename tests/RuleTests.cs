@@ -22,10 +22,7 @@ public class RuleTests
 	{
 		using var p = Play.Story (2, 7);
 		p.Begin ();
-		foreach (string enemy in p.Enemies ())
-		{
-			p.Shoot (enemy, "Head");
-		}
+		p.ShootAll ("Head");
 		p.Do ("wait 3.1");
 		Assert.Equal (1, p.Pref ("2_LevelLock_8"));
 		Assert.Equal (0, p.Pref ("SceneLock_3"));

@@ -31,7 +31,11 @@ namespace UnityEngine
 			// References inside the copied hierarchy point at the copies, as Unity does.
 			foreach (Object made in map.Values)
 			{
-				for (System.Type t = made.GetType (); made is Component && t != typeof (Component); t = t.BaseType)
+				if (!(made is Component))
+				{
+					continue;
+				}
+				for (System.Type t = made.GetType (); t != typeof (Component); t = t.BaseType)
 				{
 					foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
