@@ -2036,6 +2036,10 @@ public class GameManagerScript : MonoBehaviour {
          StngObjective = " Do your best to survive as long as\nyou can!";
 
       }
+	     else if(PlayerPrefs.GetInt("EMCurrentScene") == 3)
+	  {
+         StngObjective = " Do your best to survive as long\nas you can!";
+      }
 
 
   }

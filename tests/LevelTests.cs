@@ -51,13 +51,17 @@ public class LevelTests
 		Assert.Equal (10, p.Enemies ().Count);
 	}
 
-	[Fact]
-	public void L1_EndlessObjectiveIsToSurviveWithNoClockOrBullets ()
+	[Theory]
+	[InlineData (0)]
+	[InlineData (3)]
+	public void L1_EndlessObjectiveIsToSurviveWithNoClockOrBullets (int map)
 	{
-		using var p = Play.Endless ();
+		using var p = Play.Endless (map);
 		Assert.Equal (" Do your best to survive as long\nas you can!", p.Manager.StngObjective);
 		Assert.False (p.Manager.TimerImage.activeSelf);
 		Assert.False (p.Manager.GunBulletImage.activeSelf);
+		p.Do ("wait 4");
+		Assert.True (p.Get<Button> ("btnStart").interactable);
 	}
 
 	[Fact]

@@ -33,9 +33,9 @@ public sealed class Play : IDisposable
 		return p;
 	}
 
-	public static Play Endless ()
+	public static Play Endless (int map = 0)
 	{
-		var p = new Play ("string SceneName EMode");
+		var p = new Play ("string SceneName EMode", "int EMCurrentScene " + map);
 		p.Do ("load MegaCitySceneWithNewBuildings", "wait 0.02");
 		return p;
 	}
