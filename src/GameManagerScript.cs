@@ -356,7 +356,7 @@ public class GameManagerScript : MonoBehaviour {
 
 		// Win check. All targets are killed while time remains, with a margin of 0.1 s so a kill
 		// on the last frame is not also counted as a time-out.
-		if(!levelCompleted && kill_Count == killEnemy && PlayerHealth.HP>=0 &&  PlayerPrefs.GetString("SceneName") == "SMode" && GameTime >= 0.1f)
+		if(!levelCompleted && !levelFailed && kill_Count == killEnemy && PlayerHealth.HP>=0 &&  PlayerPrefs.GetString("SceneName") == "SMode" && GameTime >= 0.1f)
 		{
 			if(GameObject.Find("LevelFailedPanel")||GameObject.Find("PausePanel")||GameObject.Find("LevelCompletedPanel")||GameObject.Find("ObjectivePanel"))
 				{

@@ -176,12 +176,12 @@ public class GamePlay_UIScript : MonoBehaviour {
             GunManager = GameObject.FindGameObjectWithTag("Gun").GetComponent<Gun>();
             stngBullets = " " + GunManager.ClipSize + "/" + GunManager.Clip;
 
-            // An empty clip is refilled with 3 rounds taken from the reserve, e.g. reserve 10 with
-            // clip 0 becomes 7/3 on the next tick.
+            // An empty clip is refilled with 3 rounds taken from the reserve, or with what is left
+            // of it, e.g. reserve 10 with clip 0 becomes 7/3 on the next tick, reserve 2 becomes 0/2.
             if (GunManager.Clip <= 0 && GunManager.ClipSize > 0)
             {
-                GunManager.ClipSize -= 3;
-                GunManager.Clip = 3;
+                GunManager.Clip = GunManager.ClipSize < 3 ? GunManager.ClipSize : 3;
+                GunManager.ClipSize -= GunManager.Clip;
 
             }
             else if (GunManager.ClipSize <= 0 && GunManager.Clip <= 0 )

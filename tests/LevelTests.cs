@@ -145,6 +145,25 @@ public class LevelTests
 		Assert.True (p.Get<Button> ("btnRetrySecnd").interactable && p.Get<Button> ("btnGoBackSecnd").interactable);
 	}
 
+	// The clock stops at about 0.4 s on a time-out; a last kill before the failed panel shows must not win as well.
+	[Fact]
+	public void L6_TimeOutFailsAndALateLastKillDoesNotAlsoWin ()
+	{
+		using var p = Play.Story (0, 0);
+		p.Begin ();
+		var enemies = p.Enemies ();
+		p.Shoot (enemies [0], "Head");
+		p.Do ("wait 59.5");
+		p.Shoot (enemies [1], "Head");
+		p.Do ("wait 4");
+		Assert.Equal (" ' Time Out ' ", p.Text ("ReasonText"));
+		Assert.True (p.Shown ("LevelFailedPanel"));
+		Assert.False (p.Shown ("LevelCompletedPanel"));
+		Assert.Equal (500 + 20, p.Pref ("Cash"));
+		Assert.Equal (0, p.Pref ("0_LevelLock_1"));
+		Assert.Equal (0, p.Pref ("LevelNumber"));
+	}
+
 	[Fact]
 	public void L7_EnemiesKillThePlayerAndTheDeathCameraGivesWayToTheFailedPanel ()
 	{
